@@ -1,0 +1,222 @@
+namespace EvlaZo
+{
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    /// <summary>
+    /// Event sink that the connection point calls for each pen notification; each method forwards
+    /// to the delegate in the matching field and does nothing when that field is null, so unhandled
+    /// events are dropped without error.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _IPenManagerEvents_SinkHelper : _IPenManagerEvents
+    {
+        public _IPenManagerEvents_PenConnectedEventHandler m_PenConnectedDelegate;
+        public _IPenManagerEvents_PenDisconnectedEventHandler m_PenDisconnectedDelegate;
+        public _IPenManagerEvents_NewCoordinateEventHandler m_NewCoordinateDelegate;
+        public _IPenManagerEvents_PenUpEventHandler m_PenUpDelegate;
+        public _IPenManagerEvents_PenInfoEventHandler m_PenInfoDelegate;
+        public _IPenManagerEvents_PenBatteryCriticalEventHandler m_PenBatteryCriticalDelegate;
+        public _IPenManagerEvents_PenBatteryWarningEventHandler m_PenBatteryWarningDelegate;
+        public _IPenManagerEvents_PenCongestedEventHandler m_PenCongestedDelegate;
+        public _IPenManagerEvents_PenDecodingStatusEventHandler m_PenDecodingStatusDelegate;
+        public _IPenManagerEvents_PenActionAreaEventHandler m_PenActionAreaDelegate;
+        public _IPenManagerEvents_PenDownEventHandler m_PenDownDelegate;
+        public _IPenManagerEvents_PenStartedEventHandler m_PenStartedDelegate;
+        public _IPenManagerEvents_PenStartSendEventHandler m_PenStartSendDelegate;
+        public _IPenManagerEvents_BtDisconnectedEventHandler m_BtDisconnectedDelegate;
+        public _IPenManagerEvents_CameraRestartedEventHandler m_CameraRestartedDelegate;
+        public _IPenManagerEvents_PenErrorEventHandler m_PenErrorDelegate;
+        /// <summary>
+        /// Cookie for this sink's connection-point registration; it starts at 0 in the constructor
+        /// and is needed later to unregister the sink, so it must not be overwritten while the sink
+        /// is advised.
+        /// </summary>
+        public int m_dwCookie;
+        public void PenConnected(string penName, PenType penType, ulong penSerial, string address, ushort productId)
+        {
+            // The field is read twice, once for the test and once for the call, so if another
+            // thread clears it between the two the call throws; copy it to a local first if
+            // handlers can be removed while events arrive.
+            if (this.m_PenConnectedDelegate != null)
+            {
+                this.m_PenConnectedDelegate(penName, penType, penSerial, address, productId);
+                // The return only ends the method early; with no handler the method also just
+                // returns, so callers see no difference.
+                return;
+            }
+        }
+
+        public void PenDisconnected(string penName, PenType penType, ulong penSerial)
+        {
+            if (this.m_PenDisconnectedDelegate != null)
+            {
+                this.m_PenDisconnectedDelegate(penName, penType, penSerial);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Called for every sampled point of a stroke, so a registered handler runs once per
+        /// coordinate and its cost adds up over a stroke.
+        /// </summary>
+        public void NewCoordinate(string penName, PenType penType, ulong penSerial, string pageAddress, int x, int y, byte force, byte frameValue)
+        {
+            if (this.m_NewCoordinateDelegate != null)
+            {
+                this.m_NewCoordinateDelegate(penName, penType, penSerial, pageAddress, x, y, force, frameValue);
+                return;
+            }
+        }
+
+        public void PenUp(string penName, PenType penType, ulong penSerial, byte state, int timeStamp)
+        {
+            if (this.m_PenUpDelegate != null)
+            {
+                this.m_PenUpDelegate(penName, penType, penSerial, state, timeStamp);
+                return;
+            }
+        }
+
+        public void PenInfo(string penName, PenType penType, ulong penSerial, string info1, string info2, string info3, string info4, string info5, string info6, ushort value1, ushort value2)
+        {
+            if (this.m_PenInfoDelegate != null)
+            {
+                this.m_PenInfoDelegate(penName, penType, penSerial, info1, info2, info3, info4, info5, info6, value1, value2);
+                return;
+            }
+        }
+
+        public void PenBatteryCritical(string penName, PenType penType, ulong penSerial)
+        {
+            if (this.m_PenBatteryCriticalDelegate != null)
+            {
+                this.m_PenBatteryCriticalDelegate(penName, penType, penSerial);
+                return;
+            }
+        }
+
+        public void PenBatteryWarning(string penName, PenType penType, ulong penSerial)
+        {
+            if (this.m_PenBatteryWarningDelegate != null)
+            {
+                this.m_PenBatteryWarningDelegate(penName, penType, penSerial);
+                return;
+            }
+        }
+
+        public void PenCongested(string penName, PenType penType, ulong penSerial)
+        {
+            if (this.m_PenCongestedDelegate != null)
+            {
+                this.m_PenCongestedDelegate(penName, penType, penSerial);
+                return;
+            }
+        }
+
+        public void PenDecodingStatus(string penName, PenType penType, ulong penSerial, byte state, DecodingStatusType status)
+        {
+            if (this.m_PenDecodingStatusDelegate != null)
+            {
+                this.m_PenDecodingStatusDelegate(penName, penType, penSerial, state, status);
+                return;
+            }
+        }
+
+        public void PenActionArea(string penName, PenType penType, ulong penSerial, byte area, byte action, ushort value)
+        {
+            if (this.m_PenActionAreaDelegate != null)
+            {
+                this.m_PenActionAreaDelegate(penName, penType, penSerial, area, action, value);
+                return;
+            }
+        }
+
+        public void PenDown(string penName, PenType penType, ulong penSerial, byte state, PenTipType tipType, int value1, byte byte1, byte byte2, byte byte3, int value2)
+        {
+            if (this.m_PenDownDelegate != null)
+            {
+                this.m_PenDownDelegate(penName, penType, penSerial, state, tipType, value1, byte1, byte2, byte3, value2);
+                return;
+            }
+        }
+
+        public void PenStarted(string penName, PenType penType, ulong penSerial)
+        {
+            if (this.m_PenStartedDelegate != null)
+            {
+                this.m_PenStartedDelegate(penName, penType, penSerial);
+                return;
+            }
+        }
+
+        public void PenStartSend(string penName, PenType penType, ulong penSerial)
+        {
+            if (this.m_PenStartSendDelegate != null)
+            {
+                this.m_PenStartSendDelegate(penName, penType, penSerial);
+                return;
+            }
+        }
+
+        public void BtDisconnected(string penName, PenType penType, ulong penSerial, byte reason)
+        {
+            if (this.m_BtDisconnectedDelegate != null)
+            {
+                this.m_BtDisconnectedDelegate(penName, penType, penSerial, reason);
+                return;
+            }
+        }
+
+        public void CameraRestarted(string penName, PenType penType, ulong penSerial, byte reason)
+        {
+            if (this.m_CameraRestartedDelegate != null)
+            {
+                this.m_CameraRestartedDelegate(penName, penType, penSerial, reason);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Unlike the other events this one carries only the error code and no pen name, type or
+        /// serial, so a handler cannot tell which pen raised it.
+        /// </summary>
+        public void PenError(PenErrorCode errorCode)
+        {
+            if (this.m_PenErrorDelegate != null)
+            {
+                this.m_PenErrorDelegate(errorCode);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Internal, so only code in this assembly can create the sink; each handler field is
+        /// public and is set one at a time by that code.
+        /// </summary>
+        internal _IPenManagerEvents_SinkHelper() : base()
+        {
+            // Explicitly starts with no cookie and every handler null, so every event is ignored
+            // until a handler is assigned.
+            this.m_dwCookie = 0;
+            this.m_PenConnectedDelegate = null;
+            this.m_PenDisconnectedDelegate = null;
+            this.m_NewCoordinateDelegate = null;
+            this.m_PenUpDelegate = null;
+            this.m_PenInfoDelegate = null;
+            this.m_PenBatteryCriticalDelegate = null;
+            this.m_PenBatteryWarningDelegate = null;
+            this.m_PenCongestedDelegate = null;
+            this.m_PenDecodingStatusDelegate = null;
+            this.m_PenActionAreaDelegate = null;
+            this.m_PenDownDelegate = null;
+            this.m_PenStartedDelegate = null;
+            this.m_PenStartSendDelegate = null;
+            this.m_BtDisconnectedDelegate = null;
+            this.m_CameraRestartedDelegate = null;
+            this.m_PenErrorDelegate = null;
+            return;
+        }
+    }
+}
