@@ -57,7 +57,7 @@ namespace EvlaZo
         ADP_501 = 3,
     }
 
-    public enum __MIDL___MIDL_itf_GenericStreamer_0000_0004
+    public enum DecodingStatusType
     {
         DECODE_FAILED = 0,
         LOCKED_SEGMENT = 1,

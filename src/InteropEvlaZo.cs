@@ -129,6 +129,16 @@ namespace EvlaZo
                              out ushort pParamValue);
   }
   
+  /// <summary>
+  /// Coclass interface: a caller writes new PenManager(), and the compiler creates PenManagerClass.
+  /// </summary>
+  [System.Runtime.InteropServices.ComImportAttribute()]
+  [System.Runtime.InteropServices.GuidAttribute("E5768902-0630-413A-BDD5-7392A41C5B7B")]
+  [System.Runtime.InteropServices.CoClassAttribute(typeof(PenManagerClass))]
+  public interface PenManager : IPenManager, _IPenManagerEvents_Event
+  {
+  }
+  
   
   /// <summary>
   /// Creatable COM class (TypeLibType 2 = CanCreate). ClassInterface 0 (None) means no automatic
@@ -228,6 +238,38 @@ namespace EvlaZo
     public virtual extern void internalGetPenParam([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial,
     [System.Runtime.InteropServices.In()]
     ushort paramId, out ushort pParamValue);
+    
+    public virtual extern event _IPenManagerEvents_PenConnectedEventHandler PenConnected;
+    
+    public virtual extern event _IPenManagerEvents_PenDisconnectedEventHandler PenDisconnected;
+    
+    public virtual extern event _IPenManagerEvents_NewCoordinateEventHandler NewCoordinate;
+    
+    public virtual extern event _IPenManagerEvents_PenUpEventHandler PenUp;
+    
+    public virtual extern event _IPenManagerEvents_PenInfoEventHandler PenInfo;
+    
+    public virtual extern event _IPenManagerEvents_PenBatteryCriticalEventHandler PenBatteryCritical;
+    
+    public virtual extern event _IPenManagerEvents_PenBatteryWarningEventHandler PenBatteryWarning;
+    
+    public virtual extern event _IPenManagerEvents_PenCongestedEventHandler PenCongested;
+    
+    public virtual extern event _IPenManagerEvents_PenDecodingStatusEventHandler PenDecodingStatus;
+    
+    public virtual extern event _IPenManagerEvents_PenActionAreaEventHandler PenActionArea;
+    
+    public virtual extern event _IPenManagerEvents_PenDownEventHandler PenDown;
+    
+    public virtual extern event _IPenManagerEvents_PenStartedEventHandler PenStarted;
+    
+    public virtual extern event _IPenManagerEvents_PenStartSendEventHandler PenStartSend;
+    
+    public virtual extern event _IPenManagerEvents_BtDisconnectedEventHandler BtDisconnected;
+    
+    public virtual extern event _IPenManagerEvents_CameraRestartedEventHandler CameraRestarted;
+    
+    public virtual extern event _IPenManagerEvents_PenErrorEventHandler PenError;
   }
   
   /// <summary>
@@ -435,6 +477,50 @@ namespace EvlaZo
   }
   
   /// <summary>
+  /// Event interface of the source interface _IPenManagerEvents: one event for each of its methods.
+  /// Adding or removing a handler goes to _IPenManagerEvents_EventProvider, which advises or
+  /// unadvises a sink on the server's connection point.
+  /// </summary>
+  [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_IPenManagerEvents), typeof(_IPenManagerEvents_EventProvider))]
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+  [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+  public interface _IPenManagerEvents_Event
+  {
+    
+    event _IPenManagerEvents_PenConnectedEventHandler PenConnected;
+    
+    event _IPenManagerEvents_PenDisconnectedEventHandler PenDisconnected;
+    
+    event _IPenManagerEvents_NewCoordinateEventHandler NewCoordinate;
+    
+    event _IPenManagerEvents_PenUpEventHandler PenUp;
+    
+    event _IPenManagerEvents_PenInfoEventHandler PenInfo;
+    
+    event _IPenManagerEvents_PenBatteryCriticalEventHandler PenBatteryCritical;
+    
+    event _IPenManagerEvents_PenBatteryWarningEventHandler PenBatteryWarning;
+    
+    event _IPenManagerEvents_PenCongestedEventHandler PenCongested;
+    
+    event _IPenManagerEvents_PenDecodingStatusEventHandler PenDecodingStatus;
+    
+    event _IPenManagerEvents_PenActionAreaEventHandler PenActionArea;
+    
+    event _IPenManagerEvents_PenDownEventHandler PenDown;
+    
+    event _IPenManagerEvents_PenStartedEventHandler PenStarted;
+    
+    event _IPenManagerEvents_PenStartSendEventHandler PenStartSend;
+    
+    event _IPenManagerEvents_BtDisconnectedEventHandler BtDisconnected;
+    
+    event _IPenManagerEvents_CameraRestartedEventHandler CameraRestarted;
+    
+    event _IPenManagerEvents_PenErrorEventHandler PenError;
+  }
+  
+  /// <summary>
   /// Delegates for the event source. Each one must mirror its _IPenManagerEvents method exactly in
   /// parameter types, order and marshalling, or the event sink cannot forward the call.
   /// ComVisible(false) keeps them out of COM registration.
@@ -508,6 +594,22 @@ namespace EvlaZo
   [System.Runtime.InteropServices.ComVisibleAttribute(false)]
   public delegate void _IPenManagerEvents_PenDisconnectedEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, [System.Runtime.InteropServices.In()]
                                                                       ulong time);
+  
+  /// <summary>
+  /// Mirrors PenInfo (DispId 5).
+  /// </summary>
+  [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+  public delegate void _IPenManagerEvents_PenInfoEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, [System.Runtime.InteropServices.In()]
+                                                              ulong time, 
+                                                              [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string productName, 
+                                                              [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string reportDefinitionVersion, 
+                                                              [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerialReal, 
+                                                              [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string hwVersion, 
+                                                              [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string swVersion, 
+                                                              [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string btAddress, 
+                                                              [System.Runtime.InteropServices.In()]
+                                                              ushort vid, [System.Runtime.InteropServices.In()]
+                                                              ushort pid);
   
   /// <summary>
   /// Numeric values must match the type library, because the enum crosses COM as its integer. The
