@@ -1,5 +1,7 @@
 namespace EvlaZo
 {
+    using System;
+    using System.Collections.Generic;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
@@ -217,6 +219,169 @@ namespace EvlaZo
             this.m_CameraRestartedDelegate = null;
             this.m_PenErrorDelegate = null;
             return;
+        }
+    }
+
+    /// <summary>
+    /// Joins the handlers of _IPenManagerEvents_Event to the server's connection point. For a COM
+    /// object the runtime creates it with the object and routes every add and remove to it: each
+    /// added handler gets a sink of its own, advised under its own cookie, and removing the handler
+    /// unadvises that sink. Dispose unadvises every sink still kept.
+    /// </summary>
+    internal sealed class _IPenManagerEvents_EventProvider : _IPenManagerEvents_Event, IDisposable
+    {
+        private readonly IConnectionPointContainer m_ConnectionPointContainer;
+        private readonly List<_IPenManagerEvents_SinkHelper> m_aEventSinkHelpers = new List<_IPenManagerEvents_SinkHelper>();
+        private IConnectionPoint m_ConnectionPoint;
+
+        internal _IPenManagerEvents_EventProvider(object obj)
+        {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer)obj;
+        }
+
+        public event _IPenManagerEvents_PenConnectedEventHandler PenConnected
+        {
+            add { this.Advise(sink => sink.m_PenConnectedDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenConnectedDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenDisconnectedEventHandler PenDisconnected
+        {
+            add { this.Advise(sink => sink.m_PenDisconnectedDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenDisconnectedDelegate); }
+        }
+
+        public event _IPenManagerEvents_NewCoordinateEventHandler NewCoordinate
+        {
+            add { this.Advise(sink => sink.m_NewCoordinateDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_NewCoordinateDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenUpEventHandler PenUp
+        {
+            add { this.Advise(sink => sink.m_PenUpDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenUpDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenInfoEventHandler PenInfo
+        {
+            add { this.Advise(sink => sink.m_PenInfoDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenInfoDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenBatteryCriticalEventHandler PenBatteryCritical
+        {
+            add { this.Advise(sink => sink.m_PenBatteryCriticalDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenBatteryCriticalDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenBatteryWarningEventHandler PenBatteryWarning
+        {
+            add { this.Advise(sink => sink.m_PenBatteryWarningDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenBatteryWarningDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenCongestedEventHandler PenCongested
+        {
+            add { this.Advise(sink => sink.m_PenCongestedDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenCongestedDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenDecodingStatusEventHandler PenDecodingStatus
+        {
+            add { this.Advise(sink => sink.m_PenDecodingStatusDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenDecodingStatusDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenActionAreaEventHandler PenActionArea
+        {
+            add { this.Advise(sink => sink.m_PenActionAreaDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenActionAreaDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenDownEventHandler PenDown
+        {
+            add { this.Advise(sink => sink.m_PenDownDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenDownDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenStartedEventHandler PenStarted
+        {
+            add { this.Advise(sink => sink.m_PenStartedDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenStartedDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenStartSendEventHandler PenStartSend
+        {
+            add { this.Advise(sink => sink.m_PenStartSendDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenStartSendDelegate); }
+        }
+
+        public event _IPenManagerEvents_BtDisconnectedEventHandler BtDisconnected
+        {
+            add { this.Advise(sink => sink.m_BtDisconnectedDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_BtDisconnectedDelegate); }
+        }
+
+        public event _IPenManagerEvents_CameraRestartedEventHandler CameraRestarted
+        {
+            add { this.Advise(sink => sink.m_CameraRestartedDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_CameraRestartedDelegate); }
+        }
+
+        public event _IPenManagerEvents_PenErrorEventHandler PenError
+        {
+            add { this.Advise(sink => sink.m_PenErrorDelegate = value); }
+            remove { this.Unadvise(value, sink => sink.m_PenErrorDelegate); }
+        }
+
+        public void Dispose()
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                foreach (_IPenManagerEvents_SinkHelper sink in this.m_aEventSinkHelpers)
+                {
+                    this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                }
+                this.m_aEventSinkHelpers.Clear();
+            }
+        }
+
+        /// <summary>
+        /// Finds the connection point on the first add, then advises a new sink that holds only the
+        /// handler that setHandler puts into it.
+        /// </summary>
+        private void Advise(Action<_IPenManagerEvents_SinkHelper> setHandler)
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                if (this.m_ConnectionPoint == null)
+                {
+                    Guid iid = typeof(_IPenManagerEvents).GUID;
+                    this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
+                }
+                _IPenManagerEvents_SinkHelper sink = new _IPenManagerEvents_SinkHelper();
+                setHandler(sink);
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
+                this.m_aEventSinkHelpers.Add(sink);
+            }
+        }
+
+        /// <summary>
+        /// Unadvises and drops the first sink whose field, read by handlerOf, holds handler; a
+        /// handler that was never added changes nothing.
+        /// </summary>
+        private void Unadvise(Delegate handler, Func<_IPenManagerEvents_SinkHelper, Delegate> handlerOf)
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                _IPenManagerEvents_SinkHelper sink = this.m_aEventSinkHelpers.Find(s => handlerOf(s)?.Equals(handler) == true);
+                if (sink != null)
+                {
+                    this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                    this.m_aEventSinkHelpers.Remove(sink);
+                }
+            }
         }
     }
 }
