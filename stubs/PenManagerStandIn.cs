@@ -97,7 +97,7 @@ namespace EvlaZo.Stubs
             this.started = true;
             foreach (StandInPen pen in new List<StandInPen>(this.pens.Values))
             {
-                this.Send(events => events.PenConnected(pen.Serial, pen.Type, this.Time, pen.ProductName, pen.Pid));
+                this.ConnectPen(pen);
             }
         }
 
