@@ -36,25 +36,25 @@ namespace EvlaZo
         /// is advised.
         /// </summary>
         public int m_dwCookie;
-        public void PenConnected(string penName, PenType penType, ulong penSerial, string address, ushort productId)
+        public void PenConnected(string penSerial, PenType penType, ulong time, string productName, ushort pid)
         {
             // The field is read twice, once for the test and once for the call, so if another
             // thread clears it between the two the call throws; copy it to a local first if
             // handlers can be removed while events arrive.
             if (this.m_PenConnectedDelegate != null)
             {
-                this.m_PenConnectedDelegate(penName, penType, penSerial, address, productId);
+                this.m_PenConnectedDelegate(penSerial, penType, time, productName, pid);
                 // The return only ends the method early; with no handler the method also just
                 // returns, so callers see no difference.
                 return;
             }
         }
 
-        public void PenDisconnected(string penName, PenType penType, ulong penSerial)
+        public void PenDisconnected(string penSerial, PenType penType, ulong time)
         {
             if (this.m_PenDisconnectedDelegate != null)
             {
-                this.m_PenDisconnectedDelegate(penName, penType, penSerial);
+                this.m_PenDisconnectedDelegate(penSerial, penType, time);
                 return;
             }
         }
@@ -63,126 +63,126 @@ namespace EvlaZo
         /// Called for every sampled point of a stroke, so a registered handler runs once per
         /// coordinate and its cost adds up over a stroke.
         /// </summary>
-        public void NewCoordinate(string penName, PenType penType, ulong penSerial, string pageAddress, int x, int y, byte force, byte frameValue)
+        public void NewCoordinate(string penSerial, PenType penType, ulong time, string page, int x, int y, byte imgSeqNbr, byte force)
         {
             if (this.m_NewCoordinateDelegate != null)
             {
-                this.m_NewCoordinateDelegate(penName, penType, penSerial, pageAddress, x, y, force, frameValue);
+                this.m_NewCoordinateDelegate(penSerial, penType, time, page, x, y, imgSeqNbr, force);
                 return;
             }
         }
 
-        public void PenUp(string penName, PenType penType, ulong penSerial, byte state, int timeStamp)
+        public void PenUp(string penSerial, PenType penType, ulong time, byte penDownSeqNbr, int isSpcdGenerated)
         {
             if (this.m_PenUpDelegate != null)
             {
-                this.m_PenUpDelegate(penName, penType, penSerial, state, timeStamp);
+                this.m_PenUpDelegate(penSerial, penType, time, penDownSeqNbr, isSpcdGenerated);
                 return;
             }
         }
 
-        public void PenInfo(string penName, PenType penType, ulong penSerial, string info1, string info2, string info3, string info4, string info5, string info6, ushort value1, ushort value2)
+        public void PenInfo(string penSerial, PenType penType, ulong time, string productName, string reportDefinitionVersion, string penSerialReal, string hwVersion, string swVersion, string btAddress, ushort vid, ushort pid)
         {
             if (this.m_PenInfoDelegate != null)
             {
-                this.m_PenInfoDelegate(penName, penType, penSerial, info1, info2, info3, info4, info5, info6, value1, value2);
+                this.m_PenInfoDelegate(penSerial, penType, time, productName, reportDefinitionVersion, penSerialReal, hwVersion, swVersion, btAddress, vid, pid);
                 return;
             }
         }
 
-        public void PenBatteryCritical(string penName, PenType penType, ulong penSerial)
+        public void PenBatteryCritical(string penSerial, PenType penType, ulong time)
         {
             if (this.m_PenBatteryCriticalDelegate != null)
             {
-                this.m_PenBatteryCriticalDelegate(penName, penType, penSerial);
+                this.m_PenBatteryCriticalDelegate(penSerial, penType, time);
                 return;
             }
         }
 
-        public void PenBatteryWarning(string penName, PenType penType, ulong penSerial)
+        public void PenBatteryWarning(string penSerial, PenType penType, ulong time)
         {
             if (this.m_PenBatteryWarningDelegate != null)
             {
-                this.m_PenBatteryWarningDelegate(penName, penType, penSerial);
+                this.m_PenBatteryWarningDelegate(penSerial, penType, time);
                 return;
             }
         }
 
-        public void PenCongested(string penName, PenType penType, ulong penSerial)
+        public void PenCongested(string penSerial, PenType penType, ulong time)
         {
             if (this.m_PenCongestedDelegate != null)
             {
-                this.m_PenCongestedDelegate(penName, penType, penSerial);
+                this.m_PenCongestedDelegate(penSerial, penType, time);
                 return;
             }
         }
 
-        public void PenDecodingStatus(string penName, PenType penType, ulong penSerial, byte state, DecodingStatusType status)
+        public void PenDecodingStatus(string penSerial, PenType penType, ulong time, byte imgSeqNbr, DecodingStatusType decodingStatusType)
         {
             if (this.m_PenDecodingStatusDelegate != null)
             {
-                this.m_PenDecodingStatusDelegate(penName, penType, penSerial, state, status);
+                this.m_PenDecodingStatusDelegate(penSerial, penType, time, imgSeqNbr, decodingStatusType);
                 return;
             }
         }
 
-        public void PenActionArea(string penName, PenType penType, ulong penSerial, byte area, byte action, ushort value)
+        public void PenActionArea(string penSerial, PenType penType, ulong time, byte penDownSeqNbr, byte areaType, ushort areaValue)
         {
             if (this.m_PenActionAreaDelegate != null)
             {
-                this.m_PenActionAreaDelegate(penName, penType, penSerial, area, action, value);
+                this.m_PenActionAreaDelegate(penSerial, penType, time, penDownSeqNbr, areaType, areaValue);
                 return;
             }
         }
 
-        public void PenDown(string penName, PenType penType, ulong penSerial, byte state, PenTipType tipType, int value1, byte byte1, byte byte2, byte byte3, int value2)
+        public void PenDown(string penSerial, PenType penType, ulong time, byte penDownSeqNbr, PenTipType penTipType, int isValidColor, byte r, byte g, byte b, int isSpcdGenerated)
         {
             if (this.m_PenDownDelegate != null)
             {
-                this.m_PenDownDelegate(penName, penType, penSerial, state, tipType, value1, byte1, byte2, byte3, value2);
+                this.m_PenDownDelegate(penSerial, penType, time, penDownSeqNbr, penTipType, isValidColor, r, g, b, isSpcdGenerated);
                 return;
             }
         }
 
-        public void PenStarted(string penName, PenType penType, ulong penSerial)
+        public void PenStarted(string penSerial, PenType penType, ulong time)
         {
             if (this.m_PenStartedDelegate != null)
             {
-                this.m_PenStartedDelegate(penName, penType, penSerial);
+                this.m_PenStartedDelegate(penSerial, penType, time);
                 return;
             }
         }
 
-        public void PenStartSend(string penName, PenType penType, ulong penSerial)
+        public void PenStartSend(string penSerial, PenType penType, ulong time)
         {
             if (this.m_PenStartSendDelegate != null)
             {
-                this.m_PenStartSendDelegate(penName, penType, penSerial);
+                this.m_PenStartSendDelegate(penSerial, penType, time);
                 return;
             }
         }
 
-        public void BtDisconnected(string penName, PenType penType, ulong penSerial, byte reason)
+        public void BtDisconnected(string penSerial, PenType penType, ulong time, byte reason)
         {
             if (this.m_BtDisconnectedDelegate != null)
             {
-                this.m_BtDisconnectedDelegate(penName, penType, penSerial, reason);
+                this.m_BtDisconnectedDelegate(penSerial, penType, time, reason);
                 return;
             }
         }
 
-        public void CameraRestarted(string penName, PenType penType, ulong penSerial, byte reason)
+        public void CameraRestarted(string penSerial, PenType penType, ulong time, byte restartTime)
         {
             if (this.m_CameraRestartedDelegate != null)
             {
-                this.m_CameraRestartedDelegate(penName, penType, penSerial, reason);
+                this.m_CameraRestartedDelegate(penSerial, penType, time, restartTime);
                 return;
             }
         }
 
         /// <summary>
-        /// Unlike the other events this one carries only the error code and no pen name, type or
-        /// serial, so a handler cannot tell which pen raised it.
+        /// Unlike the other events this one carries only the error code and no pen serial, type or
+        /// time, so a handler cannot tell which pen raised it.
         /// </summary>
         public void PenError(PenErrorCode errorCode)
         {
