@@ -181,8 +181,8 @@ namespace EvlaZo
         }
 
         /// <summary>
-        /// Unlike the other events this one carries only the error code and no pen serial, type or
-        /// time, so a handler cannot tell which pen raised it.
+        /// Unlike the other events this one carries only the error code, with no time, pen type or
+        /// serial, so a handler cannot tell which pen raised it.
         /// </summary>
         public void PenError(PenErrorCode errorCode)
         {
