@@ -21,7 +21,7 @@ namespace EvlaZo
     /// 64 marks the method hidden in the type library; it is still callable.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(2))), 
+    [System.Runtime.InteropServices.DispIdAttribute(2), 
         System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]  
     void DisconnectBTStreamer();
     
@@ -30,7 +30,7 @@ namespace EvlaZo
     /// HRESULT surfaces as a COMException, so the outs must not be read after an exception.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(3)]  
     void GetPenInfo([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pProductName, 
                         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pReportVersion, 
@@ -46,7 +46,7 @@ namespace EvlaZo
     /// native side.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(4)]  
     void GetPenActionArea([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                               [System.Runtime.InteropServices.In()]
                               byte areaType, out ushort pAreaValue);
@@ -56,7 +56,7 @@ namespace EvlaZo
     /// to 65535.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(5)]  
     void SetPenMMI([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial,
     [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenMMIActionType")] PenMMIActionType mmiAction, 
         [System.Runtime.InteropServices.In()]
@@ -69,11 +69,11 @@ namespace EvlaZo
     /// first notifications matter.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(6)]  
     void Start();
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(7)]  
     void Stop();
     
     /// <summary>
@@ -81,7 +81,7 @@ namespace EvlaZo
     /// integer.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(8)]  
     void GetPenTimeout([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial,
     [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenTimeoutType")] PenTimeoutType timeoutType, 
                            out ushort pTimeout);
@@ -90,7 +90,7 @@ namespace EvlaZo
     /// newValue is unsigned 16-bit, so larger values cannot be expressed here.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(9)]  
     void SetPenTimeout([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial,
     [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenTimeoutType")] PenTimeoutType timeoutType, 
                            [System.Runtime.InteropServices.In()]
@@ -101,7 +101,7 @@ namespace EvlaZo
     /// key.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(10)]  
     void SetPenActionArea([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                           [System.Runtime.InteropServices.In()]
                           byte areaType, 
@@ -112,7 +112,7 @@ namespace EvlaZo
     /// Hidden in the type library (TypeLibFunc 64) but callable like the other members.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(11))), 
+    [System.Runtime.InteropServices.DispIdAttribute(11), 
         System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]  
     void ShutdownPen([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial);
     
@@ -121,7 +121,7 @@ namespace EvlaZo
     /// DisconnectBTStreamer and ShutdownPen.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(12))), 
+    [System.Runtime.InteropServices.DispIdAttribute(12), 
         System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]  
     void internalGetPenParam([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                              [System.Runtime.InteropServices.In()]
@@ -157,7 +157,7 @@ namespace EvlaZo
     /// IPenManager counterpart. Otherwise early-bound and late-bound calls will disagree.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(2))), 
+    [System.Runtime.InteropServices.DispIdAttribute(2), 
         System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]  
     public virtual extern void DisconnectBTStreamer();
     
@@ -166,7 +166,7 @@ namespace EvlaZo
     /// needed on the managed side.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(3)]  
     public virtual extern void GetPenInfo([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pProductName, 
                                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string pReportVersion, 
@@ -178,7 +178,7 @@ namespace EvlaZo
                                        out byte pFrameRate);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(4)]  
     public virtual extern void GetPenActionArea([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                                              [System.Runtime.InteropServices.In()]
                                              byte areaType, out ushort pAreaValue);
@@ -188,7 +188,7 @@ namespace EvlaZo
     /// than a plain int.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(5)]  
     public virtual extern void SetPenMMI([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                                   [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenMMIActionType")] PenMMIActionType mmiAction, 
                                   [System.Runtime.InteropServices.In()]
@@ -197,27 +197,27 @@ namespace EvlaZo
                                   ushort timeOff);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(6)]  
     public virtual extern void Start();
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(7)]  
     public virtual extern void Stop();
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(8)]  
     public virtual extern void GetPenTimeout([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                                           [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenTimeoutType")] PenTimeoutType timeoutType, out ushort pTimeout);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(9)]  
     public virtual extern void SetPenTimeout([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                                           [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenTimeoutType")] PenTimeoutType timeoutType, 
                                           [System.Runtime.InteropServices.In()]
                                           ushort newValue);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(10)]  
     public virtual extern void SetPenActionArea([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                                          [System.Runtime.InteropServices.In()]
                                          byte areaType, 
@@ -225,7 +225,7 @@ namespace EvlaZo
                                          ushort areaValue);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(11))), 
+    [System.Runtime.InteropServices.DispIdAttribute(11), 
         System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]  
     public virtual extern void ShutdownPen([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial);
     
@@ -233,7 +233,7 @@ namespace EvlaZo
     /// Extern hidden member matching DispId 12 on IPenManager.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(12))), 
+    [System.Runtime.InteropServices.DispIdAttribute(12), 
         System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]  
     public virtual extern void internalGetPenParam([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial,
     [System.Runtime.InteropServices.In()]
@@ -289,7 +289,7 @@ namespace EvlaZo
     /// must allow for values above long.MaxValue.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(1)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(1)]  
     void PenConnected([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                       [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                       [System.Runtime.InteropServices.In()]
@@ -299,7 +299,7 @@ namespace EvlaZo
                       ushort pid);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(2)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(2)]  
     void PenDisconnected([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                          [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                          [System.Runtime.InteropServices.In()]
@@ -310,7 +310,7 @@ namespace EvlaZo
     /// byte and wraps after 255, which matters when matching it against PenDecodingStatus.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(3)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(3)]  
     void NewCoordinate([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                        [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                        [System.Runtime.InteropServices.In()]
@@ -331,7 +331,7 @@ namespace EvlaZo
     /// a bool.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(4)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(4)]  
     void PenUp([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                [System.Runtime.InteropServices.In()]
@@ -346,7 +346,7 @@ namespace EvlaZo
     /// two are equal.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(5)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(5)]  
     void PenInfo([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                  [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                  [System.Runtime.InteropServices.In()]
@@ -363,21 +363,21 @@ namespace EvlaZo
                  ushort pid);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(6)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(6)]  
     void PenBatteryCritical([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                             [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                             [System.Runtime.InteropServices.In()]
                             ulong time);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(7)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(7)]  
     void PenBatteryWarning([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                            [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                            [System.Runtime.InteropServices.In()]
                            ulong time);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(8)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(8)]  
     void PenCongested([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                       [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                       [System.Runtime.InteropServices.In()]
@@ -388,7 +388,7 @@ namespace EvlaZo
     /// pen.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(9)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(9)]  
     void PenDecodingStatus([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                            [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                            [System.Runtime.InteropServices.In()]
@@ -400,7 +400,7 @@ namespace EvlaZo
     /// Carries the same byte areaType and ushort areaValue types used by Get/SetPenActionArea.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(10)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(10)]  
     void PenActionArea([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                        [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                        [System.Runtime.InteropServices.In()]
@@ -417,7 +417,7 @@ namespace EvlaZo
     /// used when that flag is non-zero.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(11)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(11)]  
     void PenDown([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                  [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                  [System.Runtime.InteropServices.In()]
@@ -437,20 +437,20 @@ namespace EvlaZo
                  int isSpcdGenerated);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(12)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(12)]  
     void PenStarted([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                     [System.Runtime.InteropServices.In()]
                     ulong time);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(13)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(13)]  
     void PenStartSend([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                       [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                       [System.Runtime.InteropServices.In()]
                       ulong time);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(14)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(14)]  
     void BtDisconnected([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                         [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                         [System.Runtime.InteropServices.In()]
@@ -459,7 +459,7 @@ namespace EvlaZo
                         byte reason);
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(15)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(15)]  
     void CameraRestarted([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, 
                          [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, 
                          [System.Runtime.InteropServices.In()]
@@ -472,7 +472,7 @@ namespace EvlaZo
     /// pen from the arguments alone.
     /// </summary>
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    [System.Runtime.InteropServices.DispIdAttribute(((int)(16)))]  
+    [System.Runtime.InteropServices.DispIdAttribute(16)]  
     void PenError([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenErrorCode")] PenErrorCode errorCode);
   }
   
