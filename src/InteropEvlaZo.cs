@@ -11,7 +11,7 @@ namespace EvlaZo
   /// </summary>
   [System.Runtime.InteropServices.ComImportAttribute()]
   [System.Runtime.InteropServices.GuidAttribute("E5768902-0630-413A-BDD5-7392A41C5B7B")]
-  [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
   public interface IPenManager
   {
     
@@ -146,9 +146,9 @@ namespace EvlaZo
   /// </summary>
   [System.Runtime.InteropServices.ComImportAttribute()]
   [System.Runtime.InteropServices.GuidAttribute("4AF07789-DFEF-4CB5-BE9B-EACEE9ADE623")]
-  [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+  [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
   [System.Runtime.InteropServices.ComSourceInterfacesAttribute("EvlaZo._IPenManagerEvents\0\0")]
-  [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]  
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]  
   public class PenManagerClass : IPenManager, PenManager, _IPenManagerEvents_Event
   {
     
@@ -279,8 +279,8 @@ namespace EvlaZo
   /// </summary>
   [System.Runtime.InteropServices.ComImportAttribute()]
   [System.Runtime.InteropServices.GuidAttribute("0C4DB78C-46E9-48D4-974C-65EC32966827")]
-  [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]  
-  [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]  
+  [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]  
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]  
   public interface _IPenManagerEvents
   {
     
@@ -482,7 +482,7 @@ namespace EvlaZo
   /// unadvises a sink on the server's connection point.
   /// </summary>
   [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_IPenManagerEvents), typeof(_IPenManagerEvents_EventProvider))]
-  [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
   [System.Runtime.InteropServices.ComVisibleAttribute(false)]
   public interface _IPenManagerEvents_Event
   {
