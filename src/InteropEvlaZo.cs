@@ -536,7 +536,7 @@ namespace EvlaZo
                                                                              byte restartTime);
   
   /// <summary>
-  /// Same nine parameters as NewCoordinate (DispId 3), including the signed x and y.
+  /// Same eight parameters as NewCoordinate (DispId 3), including the signed x and y.
   /// </summary>
   [System.Runtime.InteropServices.ComVisibleAttribute(false)]
   public delegate void _IPenManagerEvents_NewCoordinateEventHandler([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string penSerial, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.ComAliasName("EvlaZo.PenType")] PenType PenType, [System.Runtime.InteropServices.In()]
