@@ -53,6 +53,9 @@ namespace EvlaZo.Stubs
             this.provider = (_IPenManagerEvents_Event)Activator.CreateInstance(providerType, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { this }, null);
         }
 
+        /// <summary>The event provider created for this object, which a caller may dispose to unadvise every sink.</summary>
+        public _IPenManagerEvents_Event EventProvider => this.provider;
+
         public event _IPenManagerEvents_PenConnectedEventHandler PenConnected { add => this.provider.PenConnected += value; remove => this.provider.PenConnected -= value; }
         public event _IPenManagerEvents_PenDisconnectedEventHandler PenDisconnected { add => this.provider.PenDisconnected += value; remove => this.provider.PenDisconnected -= value; }
         public event _IPenManagerEvents_NewCoordinateEventHandler NewCoordinate { add => this.provider.NewCoordinate += value; remove => this.provider.NewCoordinate -= value; }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using EvlaZo;
 using EvlaZo.Stubs;
@@ -88,8 +87,7 @@ public class PenManagerTests
     public void DisposingTheProviderUnadvisesEverySink()
     {
         PenManagerStandIn server = Started();
-        Type providerType = typeof(_IPenManagerEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
-        _IPenManagerEvents_Event provider = (_IPenManagerEvents_Event)Activator.CreateInstance(providerType, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { server }, null);
+        _IPenManagerEvents_Event provider = server.EventProvider;
         int calls = 0;
         provider.PenUp += (s, t, time, seq, spcd) => calls++;
         provider.PenError += code => calls++;
